@@ -69,7 +69,7 @@ public class ComputerDataControl
             {
                 // Also stores the result in LicenseConstants.myIp. On failure, loopback is
                 // returned and myIp is left as is.
-                return LicenseConstants.myIp = IPAddress.Parse(Regex.Match(Client.DownloadString("https://www.ip-adress.com/what-is-my-ip-address"), @"(?<=My IP Address: )[0-9.]*?(?=</h1>)", RegexOptions.Compiled).Value);
+                return LicenseConstants.myIp = IPAddress.Parse(Regex.Match(Client.DownloadString(LicenseConstants.myIpUrl), @"(?<=My IP Address: )[0-9.]*?(?=</h1>)", RegexOptions.Compiled).Value);
             }
             catch
             {

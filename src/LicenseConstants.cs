@@ -9,6 +9,7 @@ public static class LicenseConstants
 {
 	public static string myServerUrl { get; set; } = String.Empty;
 	public static string myServerProductId { get; set; } = String.Empty;
+	public static string myIpUrl { get; set; } = "https://www.ip-adress.com/what-is-my-ip-address";
 
 	public static string myServerApiKey = "YOUR_API_KEY";
 

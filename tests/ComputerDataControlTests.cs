@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Net;
 using Xunit;
 
 namespace Network.Assembly.Tests;
@@ -32,5 +33,19 @@ public class ComputerDataControlTests
 		Assert.Equal("MB-2002", ComputerDataControl.GetMotherBoardID());
 		UseRepository("missing.txt");
 		Assert.Throws<FileNotFoundException>(() => ComputerDataControl.GetMotherBoardID());
+	}
+
+	[Fact]
+	public void MyIPIsReadFromThePageAndKeptOrLoopbackWhenThePageCantBeHad()
+	{
+		string page = Path.GetTempFileName();
+		File.WriteAllText(page, "<h1>My IP Address: 203.0.113.7</h1>");
+		LicenseConstants.myIpUrl = new Uri(page).AbsoluteUri;
+		IPAddress expected = IPAddress.Parse("203.0.113.7");
+		Assert.Equal(expected, ComputerDataControl.GetMyIP());
+		Assert.Equal(expected, LicenseConstants.myIp);
+		File.Delete(page);
+		Assert.Equal(IPAddress.Loopback, ComputerDataControl.GetMyIP());
+		Assert.Equal(expected, LicenseConstants.myIp);
 	}
 }
