@@ -16,16 +16,15 @@ public static class LicenseConstants
 	public static String licenseFolderName { get; set; } = String.Empty;
 
 	/// <summary>
-	/// Both paths are computed once when the class initializes, from the still-empty names. Setting
-	/// licenseFolderName or licenseFileName later leaves them unchanged.
+	/// Both paths are computed from licenseFolderName and licenseFileName each time they are read.
 	/// </summary>
-	public static string licenseFolderPath = Path.Combine(
+	public static string licenseFolderPath => Path.Combine(
 		Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
 		licenseFolderName);
 
 	public static string licenseFileName { get; set; } = String.Empty;
 
-	public static String licenseFilePath = Path.Combine(licenseFolderPath, licenseFileName);
+	public static String licenseFilePath => Path.Combine(licenseFolderPath, licenseFileName);
 
 	public static IPAddress myIp;
 	public static string myHWID = String.Empty;

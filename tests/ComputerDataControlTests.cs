@@ -49,3 +49,17 @@ public class ComputerDataControlTests
 		Assert.Equal(expected, LicenseConstants.myIp);
 	}
 }
+
+public class LicenseConstantsTests
+{
+	[Fact]
+	public void LicensePathsFollowTheNamesThatTheProductHandsOn()
+	{
+		ModelConfigGeneric config = new ModelConfigGeneric { FolderNameAppData = "Example", licenseFileName = "license.lic" };
+		LicenseConstants.licenseFolderName = config.FolderNameAppData;
+		LicenseConstants.licenseFileName = config.licenseFileName;
+		string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Example");
+		Assert.Equal(folder, LicenseConstants.licenseFolderPath);
+		Assert.Equal(Path.Combine(folder, "license.lic"), LicenseConstants.licenseFilePath);
+	}
+}
