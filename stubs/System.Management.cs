@@ -1,7 +1,6 @@
 // Stand-in for Windows Management Instrumentation (System.Management), which only Windows has.
 // It serves the instances of a class from the repository file that WMI_REPOSITORY names, one
 // instance a line: Class;Property=Value;Property=Value. Names match without regard to case.
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -28,11 +27,9 @@ public class ManagementClass(string className)
 			.ToList());
 }
 
-public class ManagementObjectCollection(List<ManagementObject> objects) : IEnumerable<ManagementObject>
+public class ManagementObjectCollection(List<ManagementObject> objects)
 {
 	public IEnumerator<ManagementObject> GetEnumerator() => objects.GetEnumerator();
-
-	IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
 }
 
 public class ManagementObject(IEnumerable<string> fields) : IDisposable
