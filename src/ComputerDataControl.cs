@@ -73,7 +73,7 @@ public class ComputerDataControl
             }
             catch
             {
-                return IPAddress.Parse("127.0.0.1");
+                return IPAddress.Loopback;
             }
         }		
 	}
